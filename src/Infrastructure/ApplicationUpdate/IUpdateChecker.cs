@@ -1,0 +1,10 @@
+namespace RensaFen.Infrastructure.ApplicationUpdate
+{
+    /// <summary>
+    /// Reports whether a newer application version exists.
+    /// </summary>
+    public interface IUpdateChecker
+    {
+        bool IsNewVersionAvailable();
+    }
+}
