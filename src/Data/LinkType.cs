@@ -311,5 +311,10 @@ namespace RensaFen.Data
             }
             return linkType;
         }
+
+        public override string ToString()
+        {
+            return _type;
+        }
     }
 }

@@ -187,6 +187,7 @@ namespace RensaFen.Forms
             this.startCheckingAllURLsToolStripMenuItem.Name = "startCheckingAllURLsToolStripMenuItem";
             this.startCheckingAllURLsToolStripMenuItem.Size = new System.Drawing.Size(246, 26);
             this.startCheckingAllURLsToolStripMenuItem.Text = "Start checking all URLs";
+            this.startCheckingAllURLsToolStripMenuItem.Click += new System.EventHandler(this.OnButtonStartStopClick);
             // 
             // settingsToolStripMenuItem
             // 
@@ -445,6 +446,7 @@ namespace RensaFen.Forms
             this.typeBox.Size = new System.Drawing.Size(81, 19);
             this.typeBox.TabIndex = 27;
             this.typeBox.Text = "Link Type";
+            this.typeBox.CheckedChanged += new System.EventHandler(this.typeBox_CheckedChanged);
             this.typeBox.UseVisualStyleBackColor = false;
             // 
             // regexRadio

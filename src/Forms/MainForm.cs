@@ -234,7 +234,7 @@ namespace RensaFen.Forms
                 patternRadio.Checked = true;
             }
 
-            if (Settings.Default.mode == "regex")
+            else if (Settings.Default.mode == "regex")
             {
                 regexRadio.Checked = true;
             }
@@ -381,7 +381,9 @@ namespace RensaFen.Forms
             }
             catch (Exception e)
             {
+                this.Invoke(new endLicensingCallback(endLicensingFail));
                 System.Windows.Forms.MessageBox.Show(e.Message);
+                return;
             }
             this.Invoke(new endLicensingCallback(endLicensingSuccess));
         }
@@ -451,6 +453,11 @@ namespace RensaFen.Forms
 
         private void OnButtonStartStopClick(object sender, EventArgs e)
         {
+            StartStopChecking(UrlList);
+        }
+
+        private void StartStopChecking(List<UrlPair> urls)
+        {
             if (!_checkInProgress)
             {
                 Regex pattern;
@@ -469,7 +476,7 @@ namespace RensaFen.Forms
 
                 ToggleStartStopButtonState();
 
-                progressbar.Maximum = UrlList.Count;
+                progressbar.Maximum = urls.Count;
                 progressbar.Value = 0;
 
                 SetControlsEnabled(false);
@@ -478,7 +485,7 @@ namespace RensaFen.Forms
 
                 _buttonStartStopChecking.Enabled = true;
                 UrlProcessor.Finish += OnUrlProcessorFinishChangeImage;
-                UrlProcessor.ProcessUrls(UrlList);
+                UrlProcessor.ProcessUrls(urls);
             }
             else
             {
@@ -789,7 +796,11 @@ namespace RensaFen.Forms
 
         private void checkButton_Click(object sender, EventArgs e)
         {
-            checkStuff();
+            var selected = _dataGridViewUrls.SelectedRows.Cast<DataGridViewRow>().Select(row => row.DataBoundItem).ToList();
+            if (!_checkInProgress && selected.Count > 0)
+            {
+                StartStopChecking(UrlList.Where(selected.Contains).ToList());
+            }
         }
         private void finalizeCheck()
         {
@@ -899,7 +910,7 @@ namespace RensaFen.Forms
 
         private void stopChecking()
         {
-            finishStuff();
+            UrlProcessor.CancellationPending = true;
         }
 
         private void updateProgress(string text, int val)
@@ -1148,7 +1159,7 @@ namespace RensaFen.Forms
                         alexa = Alexa.getAlexa(url, pr);
                     if (gettype == true)
                     {
-                        type = LinkType.GetLinkType(responseFromServer, url);
+                        type = LinkType.Parse(responseFromServer, url).ToString();
                     }
                     int checkObl = 0;
                     if (getobl == true)
@@ -1269,7 +1280,7 @@ namespace RensaFen.Forms
             int obls;
             int.TryParse(row["OBLs"].ToString(), out obls);
             oblsum += obls;
-            minobls = Math.Min(minobls, obls);
+            minobls = urlsProcessed == 1 ? obls : Math.Min(minobls, obls);
             maxobls = Math.Max(maxobls, obls);
             var follow = (DoFollow)Convert.ToString(row["DoFollow"]);
             dofollowurls += follow == DoFollow.Yes ? 1 : 0;
@@ -1379,7 +1390,7 @@ namespace RensaFen.Forms
 
         private void timeout_ValueChanged(object sender, EventArgs e)
         {
-
+            Settings.Default.timeout = (int)timeout.Value;
         }
 
         private void timeout_Enter(object sender, EventArgs e)
@@ -1594,6 +1605,11 @@ namespace RensaFen.Forms
             }
             else
                 Settings.Default.dofollow = false;
+        }
+
+        private void typeBox_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.type = typeBox.Checked;
         }
 
         private void oblBox_CheckedChanged(object sender, EventArgs e)

@@ -16,12 +16,13 @@ using RensaFen.Properties;
 namespace RensaFen.Core.UrlProcessing
 {
     /// <summary>
-    /// Checks each row on the thread pool. It tracks running checks in _threadCount and signals
-    /// completion through _syncRoot and the Finish event.
+    /// Checks each row on the thread pool. It counts the rows of the current run still to do in
+    /// _pendingRows and raises Finish once, when that count reaches zero or on cancellation.
     /// </summary>
     public class UrlProcessor : IUrlProcessor
     {
-        private long _threadCount;
+        private int _pendingRows;
+        private int _run;
         private bool _cancellationPending;
         private readonly IDoFollowDataProcessor _doFollowDataProcessor;
         private object _syncRoot = new object();
@@ -90,11 +91,12 @@ namespace RensaFen.Core.UrlProcessing
             if (BuildRow != null)
             {
                 List<DataRow> rows = BuildRows(urls);
+                int run = StartRun(rows.Count);
 
                 ThreadPool.QueueUserWorkItem(WaitForFinish);
                 ThreadPool.QueueUserWorkItem(s =>
                                                  {
-                                                     CheckUrls(rows);
+                                                     CheckUrls(rows, run);
                                                  });
             }
         }
@@ -105,17 +107,26 @@ namespace RensaFen.Core.UrlProcessing
         public void ProcessRows(IEnumerable<DataRow> rows)
         {
             CancellationPending = false;
+            List<DataRow> rowList = rows.ToList();
+            int run = StartRun(rowList.Count);
             ThreadPool.QueueUserWorkItem(WaitForFinish);
 
             ThreadPool.QueueUserWorkItem(s =>
                                              {
-                                                 foreach (DataRow row in rows)
+                                                 foreach (DataRow row in rowList)
                                                  {
                                                      DataRow row1 = row;
                                                      ThreadPool.QueueUserWorkItem(state =>
                                                                                       {
-                                                                                          if (!CancellationPending)
-                                                                                              CheckRow(row1);
+                                                                                          try
+                                                                                          {
+                                                                                              if (!IsCancelled(run))
+                                                                                                  CheckRow(row1, run);
+                                                                                          }
+                                                                                          finally
+                                                                                          {
+                                                                                              RowDone(run);
+                                                                                          }
                                                                                       });
                                                  }
                                              });
@@ -124,29 +135,56 @@ namespace RensaFen.Core.UrlProcessing
         #endregion
 
         /// <summary>
-        /// Waits for pulses. Finish is raised when no checks are running or when cancellation is
-        /// requested. The loop exits only after Finish has been raised.
+        /// Waits until every row of the run is done or cancellation is requested, then raises
+        /// Finish once, outside the lock. The condition is tested before each wait, so a pulse
+        /// sent before the wait began is not missed.
         /// </summary>
         private void WaitForFinish(object state)
         {
-            while (true)
+            lock (_syncRoot)
             {
-                lock (_syncRoot)
-                {
+                while (_pendingRows > 0 && !_cancellationPending)
                     Monitor.Wait(_syncRoot);
+            }
 
-                    // A pulse may arrive before any check has started. With a count of zero,
-                    // Finish can then fire before the rows are processed.
-                    if (Interlocked.Read(ref _threadCount) <= 0 || CancellationPending)
-                    {
-                        if (Finish != null)
-                        {
-                            Finish(this, EventArgs.Empty);
-                            break;
-                        }
-                    }
-                }
-                Thread.SpinWait(150);
+            EventHandler finish = Finish;
+            if (finish != null)
+                finish(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Starts a new run of rowCount rows. Call it before any of its rows is queued.
+        /// </summary>
+        private int StartRun(int rowCount)
+        {
+            lock (_syncRoot)
+            {
+                _pendingRows = rowCount;
+                return ++_run;
+            }
+        }
+
+        /// <summary>
+        /// Called once per queued row, checked or skipped. Rows of an earlier, cancelled run still
+        /// finishing do not count down the current one.
+        /// </summary>
+        private void RowDone(int run)
+        {
+            lock (_syncRoot)
+            {
+                if (run == _run && --_pendingRows == 0)
+                    Monitor.Pulse(_syncRoot);
+            }
+        }
+
+        /// <summary>
+        /// True on cancellation, and for the rows of a run that a newer run replaced.
+        /// </summary>
+        private bool IsCancelled(int run)
+        {
+            lock (_syncRoot)
+            {
+                return _cancellationPending || run != _run;
             }
         }
 
@@ -167,51 +205,42 @@ namespace RensaFen.Core.UrlProcessing
         }
 
         /// <summary>
-        /// One work item is queued per row. Cancellation is checked both before and after the
-        /// check, so cancelled rows are never added.
+        /// One work item is queued per row, and each ends with RowDone, even when skipped.
+        /// Cancellation is checked both before and after the check, so cancelled rows are never
+        /// added.
         /// </summary>
-        private void CheckUrls(List<DataRow> rows)
+        private void CheckUrls(List<DataRow> rows, int run)
         {
             foreach (DataRow row in rows)
             {
-                if (!CancellationPending)
-                {
-                    var row1 = row;
-                    ThreadPool.QueueUserWorkItem(state =>
+                var row1 = row;
+                ThreadPool.QueueUserWorkItem(state =>
+                                                 {
+                                                     try
                                                      {
-                                                         bool cancel = CancellationPending;
+                                                         bool cancel = IsCancelled(run);
                                                          if (cancel == false)
                                                          {
-                                                             CheckRow(row1);
-                                                             cancel = CancellationPending;
+                                                             CheckRow(row1, run);
+                                                             cancel = IsCancelled(run);
                                                              if (AddRowDelegate != null && cancel == false)
                                                                  AddRowDelegate(row1);
                                                          }
-                                                     });
-                }
+                                                     }
+                                                     finally
+                                                     {
+                                                         RowDone(run);
+                                                     }
+                                                 });
             }
         }
 
-        /// <summary>
-        /// The counter changes while _syncRoot is held, so WaitForFinish sees a consistent count
-        /// when it wakes.
-        /// </summary>
-        private void CheckRow(DataRow row)
+        private void CheckRow(DataRow row, int run)
         {
-            lock (_syncRoot)
-                Interlocked.Increment(ref _threadCount);
-
             CheckUrlFromRow(row);
 
             // A cancelled check reports a step of 0, so progress does not advance for it.
-            PerformStep(CancellationPending ? 0 : 1);
-
-            lock (_syncRoot)
-            {
-                Interlocked.Decrement(ref _threadCount);
-                // Wakes WaitForFinish so it can test whether this was the last running check.
-                Monitor.Pulse(_syncRoot);
-            }
+            PerformStep(IsCancelled(run) ? 0 : 1);
         }
 
         private void PerformStep(int step)
@@ -247,8 +276,8 @@ namespace RensaFen.Core.UrlProcessing
 
             bool doFollow = GetDoFollow(html, row.GetTargetUrl());
 
-            // true becomes 1 and false becomes 0 in the DoFollow enum.
-            row.SetDoFollow((DoFollow)Convert.ToInt32(doFollow));
+            // true becomes DoFollow.Yes and false DoFollow.No.
+            row.SetDoFollow(doFollow);
 
             UpdateAnchorText(html, ref anchorText, row.GetTargetUrl());
             row.SetAnchorText(anchorText);
@@ -425,7 +454,7 @@ namespace RensaFen.Core.UrlProcessing
 
             if (Settings.Default.type)
             {
-                linkType = LinkType.GetLinkType(html, searchString);
+                linkType = LinkType.Parse(html, searchString).ToString();
             }
 
             row["Type"] = linkType;

@@ -17,4 +17,14 @@ namespace RensaFen.DataAccess.IO
         /// <returns>True if the file was selected; false otherwise.</returns>
         bool SelectFile(out string fileName);
     }
+
+    /// <summary>Selects a file to read, with an open-file dialog.</summary>
+    public interface IInputFileSelector : IFileSelector<OpenFileDialog>
+    {
+    }
+
+    /// <summary>Selects a file to write, with a save-file dialog.</summary>
+    public interface IOutputFileSelector : IFileSelector<SaveFileDialog>
+    {
+    }
 }

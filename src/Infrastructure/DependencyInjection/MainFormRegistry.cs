@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using StructureMap;
 using StructureMap.Configuration.DSL;
 using RensaFen.Forms;
 using RensaFen.Core.UrlProcessing;

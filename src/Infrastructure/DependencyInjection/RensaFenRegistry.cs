@@ -1,3 +1,4 @@
+using StructureMap;
 using StructureMap.Configuration.DSL;
 using StructureMap.Graph;
 using RensaFen.Core.UrlProcessing;

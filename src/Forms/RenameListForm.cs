@@ -1,0 +1,108 @@
+using System;
+using RensaFen.Properties;
+using System.Collections.Specialized;
+using System.IO;
+using System.Windows.Forms;
+
+namespace RensaFen.Forms
+{
+    /// <summary>
+    /// Renames the current master list: its entry in Settings.Default.lists, its file beside the
+    /// executable and Settings.Default.currentlist. Returns DialogResult.OK only after a rename.
+    /// </summary>
+    public partial class RenameListForm : Form
+    {
+        public RenameListForm()
+        {
+            InitializeComponent();
+        }
+
+        #region Private methods
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            _textBoxListName.Text = Settings.Default.currentlist ?? string.Empty;
+        }
+
+        /// <summary>
+        /// Everything is checked before anything changes, and the file is moved before the
+        /// settings, so a refused or failed rename leaves settings and files as they were.
+        /// </summary>
+        private void OnButtonOkClick(object sender, EventArgs e)
+        {
+            var newName = _textBoxListName.Text.Trim();
+            if (newName == "")
+            {
+                MessageBox.Show("Please provide a list name");
+                return;
+            }
+
+            var oldName = Settings.Default.currentlist ?? string.Empty;
+            var lists = Settings.Default.lists ?? new StringCollection();
+            var index = lists.IndexOf(oldName);
+            if (newName != oldName && lists.Contains(newName))
+            {
+                MessageBox.Show("A list with this name already exists");
+                return;
+            }
+
+            var oldPath = GetListPath(oldName);
+            var newPath = GetListPath(newName);
+            var moveFile = oldName != "" && oldPath != newPath && File.Exists(oldPath);
+            // A path differing only in case is the same file on Windows, where the move just
+            // changes the case of the name.
+            if (moveFile && File.Exists(newPath) &&
+                !string.Equals(oldPath, newPath, StringComparison.OrdinalIgnoreCase))
+            {
+                MessageBox.Show("A list with this name already exists");
+                return;
+            }
+
+            if (moveFile)
+            {
+                try
+                {
+                    File.Move(oldPath, newPath);
+                }
+                catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
+                {
+                    MessageBox.Show("Problem renaming list!");
+                    return;
+                }
+            }
+
+            if (index >= 0)
+            {
+                lists[index] = newName;
+            }
+            else
+            {
+                lists.Add(newName);
+            }
+            Settings.Default.lists = lists;
+            Settings.Default.currentlist = newName;
+
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void OnButtonCancelClick(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>
+        /// The same rule as MasterListForm: spaces become hyphens, ".txt" is added, and the file
+        /// lies in the executable's folder.
+        /// </summary>
+        private static string GetListPath(string listName)
+        {
+            var exePath = Path.GetDirectoryName(Application.ExecutablePath);
+            return Path.Combine(exePath, listName.Replace(" ", "-") + ".txt");
+        }
+
+        #endregion
+    }
+}
