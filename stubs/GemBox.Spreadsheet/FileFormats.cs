@@ -1,15 +1,16 @@
 // Stand-in for GemBox.Spreadsheet: a small replacement written for this project. This file reads
-// and writes the file formats: XLS and XLSX through NPOI, CSV and ODS by hand.
+// and writes the file formats: XLS and XLSX through NPOI, CSV and ODS by hand (the ODS zip through
+// SharpZipLib, which NPOI brings along).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using ICSharpCode.SharpZipLib.Checksum;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
+using ICSharpCode.SharpZipLib.Checksum;
+using ICSharpCode.SharpZipLib.Zip;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
