@@ -62,8 +62,17 @@ namespace RensaFen.Forms
                 e.CloseReason != CloseReason.ApplicationExitCall)
             {
                 _exitRequested = true;
-                Application.Exit();
+                // The exit waits until the application is idle, after this dialog's modal loop:
+                // Mono's Application.Exit called inside that loop ends only the dialog's loop,
+                // leaving the disabled main window running.
+                Application.Idle += OnApplicationIdle;
             }
+        }
+
+        private void OnApplicationIdle(object sender, EventArgs e)
+        {
+            Application.Idle -= OnApplicationIdle;
+            Application.Exit();
         }
 
         #endregion

@@ -742,7 +742,7 @@ namespace RensaFen.Forms
                 ClearUrlsList();
             }
 
-            IEnumerable<UrlPair> loadedUrls = LoadUrlsInternal();
+            IEnumerable<UrlPair> loadedUrls = LoadUrlsInternal().ToList();
             IEnumerable<UrlPair> filteredUrls = loadedUrls.FilterByTargetUrl(TargetUrlTextBox.Text);
             foreach (UrlPair urlPair in filteredUrls)
             {
@@ -1876,6 +1876,8 @@ namespace RensaFen.Forms
             if (!this.InvokeRequired)
             {
                 ResultsTable.Rows.Add(row);
+                // Mono's grid raises no RowsAdded for rows added to its bound table.
+                results_RowsAdded(results, new DataGridViewRowsAddedEventArgs(results.Rows.Count - 1, 1));
                 UpdateStatistics(row);
                 UpdateProgress();
             }

@@ -24,7 +24,7 @@ namespace RensaFen
         /// </summary>
         public static WebRequest BuildRequest(string url, string proxyUrl)
         {
-            HttpWebRequest request = WebRequest.CreateHttp(url);
+            var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "GET";
 
             Settings settings = Settings.Default;

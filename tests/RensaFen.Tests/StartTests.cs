@@ -1,8 +1,13 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using RensaFen.Data;
 using RensaFen.Forms;
+using RensaFen.Infrastructure.Shell;
 using RensaFen.Properties;
 using Xunit;
 
@@ -33,6 +38,88 @@ namespace RensaFen.Tests
             Assert.Equal(new[] { "http://source.example/page" }, restored.BindingListUrls.Select(u => u.SourceUrl));
             Assert.Equal("target.example", restored.BindingListUrls[0].TargetUrl);
             restored.Close();
+        }
+
+        [Fact]
+        public void ARefusedLicenceAsksForAKeyAndChecksTheTypedKeyAgain()
+        {
+            LicenceServerHold.Instance.Hold();
+            using (var licenceServer = new PageServer())
+            {
+                licenceServer.Pages["/verifylicense.php"] = "invalid";
+                var context = new RensaFenApplicationContext();
+                var form = (MainForm)context.MainForm;
+                var splash = (Form)App.Field(form, "license");
+                Assert.True(form.Visible && splash.Visible && !form.Enabled);
+
+                LicenceServerHold.Instance.LetThrough(new Uri(licenceServer.Url));
+                using (var dialogs = new Dialogs(dialog =>
+                {
+                    App.Find<TextBox>(dialog, "_textBoxLicenseKey").Text = "KEY-1";
+                    if (form.Tag != null) LicenceServerHold.Instance.Hold();
+                    form.Tag = dialog;
+                    App.Click(dialog, "_buttonOk");
+                }))
+                {
+                    Assert.True(App.Pump(() => dialogs.Shown.Count == 2, 30000));
+                    Assert.All(dialogs.Shown, dialog => Assert.IsType<InputLicenseForm>(dialog));
+                }
+                Assert.Equal(new[] { "/verifylicense.php?key=", "/verifylicense.php?key=KEY-1" }, licenceServer.Requested.Take(2));
+                Assert.False(form.Enabled || splash.Visible);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ANewerVersionIsToldBeforeTheMainWindowShows()
+        {
+            LicenceServerHold.Instance.Hold();
+            using (var updateServer = new PageServer())
+            {
+                updateServer.Pages["/checkversion.php"] = "99.0.0";
+                WebRequest.RegisterPrefix("https://updates.example/", new Redirect(updateServer.Url + "checkversion.php"));
+                using (var dialogs = new Dialogs(dialog => App.Click(dialog, "_buttonOk")))
+                {
+                    var context = new RensaFenApplicationContext();
+                    Assert.IsType<UpdateNotificationForm>(dialogs.Shown.Single());
+                    Assert.True(context.MainForm.Visible);
+                    context.MainForm.Dispose();
+                }
+                updateServer.Pages["/checkversion.php"] = "1.0.0";
+            }
+        }
+
+        private class Redirect : IWebRequestCreate
+        {
+            private readonly string _url;
+            public Redirect(string url) { _url = url; }
+            public WebRequest Create(Uri uri) { return WebRequest.CreateHttp(_url); }
+        }
+
+        [Fact]
+        public void AnUnhandledErrorIsLoggedShownAndEndsTheProgram()
+        {
+            var directory = AppDomain.CurrentDomain.BaseDirectory;
+            File.Delete(Path.Combine(directory, "RensaFen.log"));
+            var start = new ProcessStartInfo("mono", "RensaFen.Tests.exe") { WorkingDirectory = directory, UseShellExecute = false, RedirectStandardOutput = true };
+            using (var child = Process.Start(start))
+            {
+                string output = child.StandardOutput.ReadToEnd();
+                Assert.True(child.WaitForExit(60000));
+                Assert.Equal(1, child.ExitCode);
+                Assert.Contains("ApplicationErrorForm shown", output);
+            }
+            string log = File.ReadAllText(Path.Combine(directory, "RensaFen.log"));
+            Assert.Contains("Thread exception.", log);
+            Assert.Contains(ErrorHarness.Message, log);
+        }
+
+        [Fact]
+        public void ExitEndsTheMainWindow()
+        {
+            var form = App.BuildMainForm();
+            ((ToolStripMenuItem)App.Field(form, "exitToolStripMenuItem")).PerformClick();
+            Assert.True(form.IsDisposed);
         }
     }
 }

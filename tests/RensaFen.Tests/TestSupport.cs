@@ -26,7 +26,7 @@ namespace RensaFen.Tests
     {
         static App()
         {
-            WebRequest.DefaultWebProxy = LicenceServerHold.Instance;
+            LicenceServerHold.Instance.Hold();
         }
 
         internal static readonly FilePicker Files = new FilePicker();
@@ -170,6 +170,11 @@ namespace RensaFen.Tests
         private int _allowFrom = int.MaxValue;
         private Uri _server;
 
+        static LicenceServerHold()
+        {
+            WebRequest.DefaultWebProxy = Instance;
+        }
+
         public ICredentials Credentials { get; set; }
 
         public bool IsBypassed(Uri host)
@@ -224,7 +229,7 @@ namespace RensaFen.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             Url = "http://127.0.0.1:" + port + "/";
-            _listener.Prefixes.Add(Url);
+            _listener.Prefixes.Add("http://*:" + port + "/");
             _listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }

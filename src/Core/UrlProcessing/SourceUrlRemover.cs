@@ -51,8 +51,7 @@ namespace RensaFen.Core.UrlProcessing
                 {
                     // The prefix test is ordinal and case sensitive.
                     if (subUrl.SourceUrl.StartsWith(url.SourceUrl) &&
-                        subUrl.SourceUrl.Length > url.SourceUrl.Length &&
-                        !Contains(filtered, subUrl))
+                        subUrl.SourceUrl.Length > url.SourceUrl.Length)
                     {
                         if (!Contains(filtered, subUrl))
                         {
