@@ -1990,9 +1990,11 @@ namespace RensaFen.Forms
 
         private void deleteButton_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow selectedRow in DataGridViewUtils.GetSelectedRows(results))
+            // The bound rows are deleted from the table: Mono's grid leaves the table as it is
+            // when its own rows are removed.
+            foreach (DataRow selectedRow in DataGridViewUtils.GetDataRows(DataGridViewUtils.GetSelectedRows(results)))
             {
-                results.Rows.Remove(selectedRow);
+                selectedRow.Delete();
             }
             if (results.Rows.Count == 0)
             {
