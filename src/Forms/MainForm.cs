@@ -403,6 +403,7 @@ namespace RensaFen.Forms
             _buttonRemoveUrl.Enabled = anyUrlsLoaded;
             _buttonRemoveDuplicates.Enabled = anyUrlsLoaded;
             _buttonOpenBrowser.Enabled = anyUrlsLoaded;
+            _buttonCheckUrls.Enabled = anyUrlsLoaded;
             _loadedURLs = BindingListUrls.Count;
         }
 
@@ -461,7 +462,7 @@ namespace RensaFen.Forms
             if (!_checkInProgress)
             {
                 Regex pattern;
-                if (!RegexUtils.TryParse(urltocheckBox.Text, out pattern))
+                if (UrlProcessingType == UrlProcessingType.Regex && !RegexUtils.TryParse(urltocheckBox.Text, out pattern))
                 {
                     MessageBox.Show("The regular expression could not be parsed.", @"Invalid regex.",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -599,7 +600,7 @@ namespace RensaFen.Forms
             if (!_checkInProgress)
             {
                 Regex pattern;
-                if (!RegexUtils.TryParse(urltocheckBox.Text, out pattern))
+                if (UrlProcessingType == UrlProcessingType.Regex && !RegexUtils.TryParse(urltocheckBox.Text, out pattern))
                 {
                     MessageBox.Show("The regular expression could not be parsed.", @"Invalid regex.",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);

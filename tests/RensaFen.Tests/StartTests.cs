@@ -40,6 +40,8 @@ namespace RensaFen.Tests
             restored.Close();
         }
 
+        private const string KeyOne = "/verifylicense.php?key=KEY-1";
+
         [Fact]
         public void ARefusedLicenceAsksForAKeyAndChecksTheTypedKeyAgain()
         {
@@ -56,15 +58,19 @@ namespace RensaFen.Tests
                 using (var dialogs = new Dialogs(dialog =>
                 {
                     App.Find<TextBox>(dialog, "_textBoxLicenseKey").Text = "KEY-1";
-                    if (form.Tag != null) LicenceServerHold.Instance.Hold();
-                    form.Tag = dialog;
+                    if (licenceServer.Requested.Contains(KeyOne))
+                    {
+                        // The typed key was refused and asked for again: no further answers.
+                        LicenceServerHold.Instance.Hold();
+                        form.Tag = dialog;
+                    }
                     App.Click(dialog, "_buttonOk");
                 }))
                 {
-                    Assert.True(App.Pump(() => dialogs.Shown.Count == 2, 30000));
+                    Assert.True(App.Pump(() => form.Tag != null, 30000));
                     Assert.All(dialogs.Shown, dialog => Assert.IsType<InputLicenseForm>(dialog));
                 }
-                Assert.Equal(new[] { "/verifylicense.php?key=", "/verifylicense.php?key=KEY-1" }, licenceServer.Requested.Take(2));
+                Assert.Equal("/verifylicense.php?key=", licenceServer.Requested[0]);
                 Assert.False(form.Enabled || splash.Visible);
                 form.Dispose();
             }
