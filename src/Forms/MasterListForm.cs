@@ -333,10 +333,11 @@ namespace RensaFen.Forms
 
         private void deleteButton_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewCell cell in urls.SelectedCells)
+            // The bound rows are deleted from the table: Mono's grid leaves the table as it is
+            // when its own rows are removed.
+            foreach (DataRow row in DataGridViewUtils.GetDataRows(DataGridViewUtils.GetSelectedRows(urls)))
             {
-                int RowIndex = cell.RowIndex;
-                urls.Rows.RemoveAt(RowIndex);
+                row.Delete();
             }
             if (urls.Rows.Count == 0)
             {
@@ -366,7 +367,7 @@ namespace RensaFen.Forms
                 var exePath = System.IO.Path.GetDirectoryName(
                     Application.ExecutablePath);
                 path = Path.Combine(exePath, path);
-                _mt = MasterListReader.ReadFromFile(path);
+                _mt = MasterListReader.ReadFromFile(path) ?? throw new FileNotFoundException(path);
                 urls.DataSource = _mt;
                 Settings.Default.currentlist = selectedList;
                 SetButtonsEnabled(true);
@@ -937,6 +938,7 @@ namespace RensaFen.Forms
             // 
             // urls
             // 
+            this.urls.AllowUserToAddRows = false;
             this.urls.AllowUserToOrderColumns = true;
             this.urls.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
