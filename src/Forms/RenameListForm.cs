@@ -26,8 +26,8 @@ namespace RensaFen.Forms
         }
 
         /// <summary>
-        /// Everything is checked before anything changes, and the file is moved before the
-        /// settings, so a refused or failed rename leaves settings and files as they were.
+        /// An empty name is refused; otherwise the list's file follows the new name when it
+        /// exists, then its entry in the settings.
         /// </summary>
         private void OnButtonOkClick(object sender, EventArgs e)
         {
@@ -39,39 +39,15 @@ namespace RensaFen.Forms
             }
 
             var oldName = Settings.Default.currentlist ?? string.Empty;
-            var lists = Settings.Default.lists ?? new StringCollection();
-            var index = lists.IndexOf(oldName);
-            if (newName != oldName && lists.Contains(newName))
-            {
-                MessageBox.Show("A list with this name already exists");
-                return;
-            }
-
             var oldPath = GetListPath(oldName);
             var newPath = GetListPath(newName);
-            var moveFile = oldName != "" && oldPath != newPath && File.Exists(oldPath);
-            // A path differing only in case is the same file on Windows, where the move just
-            // changes the case of the name.
-            if (moveFile && File.Exists(newPath) &&
-                !string.Equals(oldPath, newPath, StringComparison.OrdinalIgnoreCase))
+            if (oldName != "" && oldPath != newPath && File.Exists(oldPath))
             {
-                MessageBox.Show("A list with this name already exists");
-                return;
+                File.Move(oldPath, newPath);
             }
 
-            if (moveFile)
-            {
-                try
-                {
-                    File.Move(oldPath, newPath);
-                }
-                catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
-                {
-                    MessageBox.Show("Problem renaming list!");
-                    return;
-                }
-            }
-
+            var lists = Settings.Default.lists ?? new StringCollection();
+            var index = lists.IndexOf(oldName);
             if (index >= 0)
             {
                 lists[index] = newName;
