@@ -199,7 +199,7 @@ namespace RensaFen.Forms
 
         private void closeButton_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void button1_Click(object sender, EventArgs e)

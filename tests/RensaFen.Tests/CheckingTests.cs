@@ -91,6 +91,31 @@ namespace RensaFen.Tests
             }
         }
 
+        /// <summary>A page that fails with an error status counts as no answer, and the response its
+        /// WebException carries is closed, so that it gives its connection back to the site's pool.</summary>
+        [Fact]
+        public void AnErrorResponseIsClosedAndCountsAsNoAnswer()
+        {
+            var response = new ErrorResponse();
+            var error = new WebException("(404) Not Found", null, WebExceptionStatus.ProtocolError, response);
+            var getResponse = typeof(UrlProcessor).GetMethod("GetResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.Null(getResponse.Invoke(null, new object[] { new FailingRequest(error) }));
+            Assert.True(response.Closed);
+        }
+
+        private sealed class FailingRequest : WebRequest
+        {
+            private readonly WebException _error;
+            internal FailingRequest(WebException error) { _error = error; }
+            public override WebResponse GetResponse() { throw _error; }
+        }
+
+        private sealed class ErrorResponse : WebResponse
+        {
+            internal bool Closed;
+            public override void Close() { Closed = true; }
+        }
+
         /// <summary>Pattern text is matched as plain text (brackets too), regex text as a regular
         /// expression; an unparsable regex is refused with its message and nothing is asked.</summary>
         [Theory]

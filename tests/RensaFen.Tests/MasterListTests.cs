@@ -300,6 +300,23 @@ namespace RensaFen.Tests
             Assert.Equal(4, File.ReadAllLines(ListFile(from)).Length);
         }
 
+        /// <summary>Close ends the master list window opened from the menu and gives the main window
+        /// back: its Load button reaches the file selector again.</summary>
+        [Fact]
+        public void CloseGivesTheMainWindowBack()
+        {
+            using (new Dialogs(dialog => App.Click(dialog, "closeButton")))
+                ((ToolStripMenuItem)App.Field(_main, "manageMasterListsToolStripMenuItem")).PerformClick();
+            Assert.True(App.Pump(() => _main.Enabled, 2000), "the main window stayed disabled");
+            string file = App.TempFile(".txt");
+            File.WriteAllText(file, "http://a.example/1");
+            App.Files.FileName = file;
+            App.Click(_main, "_buttonLoadUrls");
+            App.Files.FileName = null;
+            File.Delete(file);
+            Assert.Equal("http://a.example/1", _main.BindingListUrls.Single().SourceUrl);
+        }
+
         private MasterListForm Open()
         {
             var form = _main.FormBuilder.BuildMasterListForm(_main);

@@ -353,7 +353,8 @@ namespace RensaFen.Core.UrlProcessing
         }
 
         /// <summary>
-        /// Every exception, including non-2xx statuses thrown by GetResponse, becomes null.
+        /// Every exception, including non-2xx statuses thrown by GetResponse, becomes null. The
+        /// response an error status comes with is closed, so it gives its connection back.
         /// </summary>
         private static HttpWebResponse GetResponse(WebRequest request)
         {
@@ -364,8 +365,9 @@ namespace RensaFen.Core.UrlProcessing
                 if (request != null)
                     response = (HttpWebResponse)request.GetResponse();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                (ex as WebException)?.Response?.Close();
                 response = null;
             }
 
