@@ -35,7 +35,7 @@ namespace RensaFen.Data
             if (url != "")
             {
                 url = url.ToLower();
-                // Each test is "> 0", not ">= 0", so a match at position 0 is ignored.
+                // Each test but the "http://blog" one is "> 0", so a match at position 0 is ignored.
                 if (url.IndexOf("submit.php") > 0)
                 {
                     linkType = Directory;
@@ -68,7 +68,7 @@ namespace RensaFen.Data
                 {
                     linkType = Blog;
                 }
-                if (url.IndexOf("http://blog") > 0)
+                if (url.IndexOf("http://blog") >= 0)
                 {
                     linkType = Blog;
                 }
@@ -261,7 +261,7 @@ namespace RensaFen.Data
                 }
                 if (linkType == Other)
                 {
-                    int idx = url.IndexOf("/", 10);
+                    int idx = url.Length < 10 ? -1 : url.IndexOf("/", 10);
                     if (idx > 0)
                     {
                         if (url.Substring(0, idx).IndexOf("article") > 0)

@@ -954,7 +954,7 @@ namespace RensaFen.Forms
 
             _buttonStartStopChecking.Text = "Start checking";
             _buttonStartStopChecking.Image = Resources.start1;
-            for (int i = 0; i < threadContainer.Length; ++i)
+            for (int i = 0; i < flagContainer.Length; ++i)
             {
                 flagContainer[i] = true;
             }
@@ -1022,7 +1022,7 @@ namespace RensaFen.Forms
                     if (useproxies)
                     {
                         string[] roar = proxies.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-                        int r = new Random().Next(0, roar.Length - 1);
+                        int r = new Random().Next(0, roar.Length);
                         pr = roar[r];
                     }
                     try
@@ -1045,26 +1045,32 @@ namespace RensaFen.Forms
 
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        (ex as WebException)?.Response?.Close();
                         ok = 0;
+                        // An empty slot of the last thread holds no URL and is not counted.
                         if (url != null)
+                        {
                             this.Invoke(new addResultRowDelegate(addResultRow), url, ok, "", "", false, 0, 0, 0, getpr, getalexa, getdofollow, getobl, string.Empty);
-                        urlsProcessed++;
+                            Interlocked.Increment(ref urlsProcessed);
+                        }
                         continue;
                     }
                     if (ok != 1)
                     {
-                        urlsProcessed++;
+                        response?.Close();
+                        Interlocked.Increment(ref urlsProcessed);
                         continue;
                     }
 
                     Stream responseStream = response.GetResponseStream();
                     string responseFromServer = (new StreamReader(responseStream, System.Text.Encoding.UTF8)).ReadToEnd();
+                    response.Close();
                     responseFromServer = responseFromServer.Replace("\\\"", "\"");
                     if (urltocheck.Trim().Length > 0)
                     {
-                        if (responseFromServer.IndexOf(urltocheck) > 0)
+                        if (responseFromServer.IndexOf(urltocheck) >= 0)
                         {
                             ok = 2;
                         }
@@ -1133,7 +1139,7 @@ namespace RensaFen.Forms
                     {
                         foreach (var posibl in linktexts)
                         {
-                            if (posibl.Key.IndexOf("http") <= 0)
+                            if (posibl.Key.IndexOf("http") < 0)
                             {
                                 if (posibl.Key != "")
                                 {
@@ -1175,7 +1181,7 @@ namespace RensaFen.Forms
                     }
 
                     this.Invoke(new addResultRowDelegate(addResultRow), url, ok, type, anchortext, dofollow, pagerank, alexa, checkObl, getpr, getalexa, getdofollow, getobl, addlink);
-                    urlsProcessed++;
+                    Interlocked.Increment(ref urlsProcessed);
                     if (delay > 0)
                     {
                         Thread.Sleep(delay * 1000);
@@ -1570,9 +1576,16 @@ namespace RensaFen.Forms
                 };
             }
 
-            if (ResultsExporter.Export(fileType, ResultsTable.DefaultView.ToTable(), stats, out savedFile))
+            try
             {
-                MessageBox.Show("Saved as " + savedFile);
+                if (ResultsExporter.Export(fileType, ResultsTable.DefaultView.ToTable(), stats, out savedFile))
+                {
+                    MessageBox.Show("Saved as " + savedFile);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Export failed: " + ex.Message);
             }
         }
 

@@ -390,12 +390,14 @@ namespace RensaFen.Forms
                 MessageBox.Show("No list selected");
                 return;
             }
-            // Only the name is dropped from settings and the combo box; this method leaves the
-            // list's .txt file in place.
+            // Only the name is dropped from settings, the combo box and the Add-to-list menu; this
+            // method leaves the list's .txt file in place.
             Settings.Default.currentlist = "";
             Settings.Default.lists.Remove(selected);
 
             loadedListBox.Items.Remove(selected);
+            foreach (var item in _contextMenuStripAddToList.Items.Cast<ToolStripItem>().Where(i => i.Text == selected).ToList())
+                _contextMenuStripAddToList.Items.Remove(item);
             loadedListBox.SelectedIndex = -1;
             _mt.Clear();
             this.deleteListButton.Enabled = false;
@@ -487,7 +489,7 @@ namespace RensaFen.Forms
                 string strRel;
 
                 int nIdx;
-                nIdx = strUrl.IndexOf("/", 10);
+                nIdx = strUrl.Length < 10 ? -1 : strUrl.IndexOf("/", 10);
                 if (nIdx < 0)
                     strRel = strUrl;
                 else
@@ -548,7 +550,15 @@ namespace RensaFen.Forms
                         {
                             SetButtonsEnabled(false);
 
-                            _mt = MasterListReader.ReadFromFile(dialog.FileName);
+                            var table = MasterListReader.ReadFromFile(dialog.FileName);
+                            if (table == null)
+                            {
+                                // An unreadable file leaves the shown list as it was.
+                                DisplayMessage("Problem reading list!");
+                                SetButtonsEnabled(true);
+                                return;
+                            }
+                            _mt = table;
 
                             BindUrlsGridView(_mt);
                             // The imported file belongs to no list, so saving it first needs a
@@ -814,12 +824,19 @@ namespace RensaFen.Forms
                     ThreadPool.QueueUserWorkItem(state =>
                         {
                             // The snapshot is taken on the worker thread in the grid's sort and
-                            // filter order. The completion message is marshalled back through
-                            // DisplayMessage.
+                            // filter order. The completion or failure message is marshalled back
+                            // through DisplayMessage.
                             var exportTable = this._mt.DefaultView.ToTable();
                             var path = dialog.FileName;
-                            callback(path, exportTable);
-                            this.DisplayMessage(string.Format("Exported as {0}", path));
+                            try
+                            {
+                                callback(path, exportTable);
+                                this.DisplayMessage(string.Format("Exported as {0}", path));
+                            }
+                            catch (Exception ex)
+                            {
+                                this.DisplayMessage(string.Format("Export failed: {0}", ex.Message));
+                            }
                         });
                 }
             }

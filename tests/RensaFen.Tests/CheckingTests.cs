@@ -32,7 +32,8 @@ namespace RensaFen.Tests
         }
 
         /// <summary>Each row gets status, type, anchor text, follow, OBLs and add-link; the labels count
-        /// them (a down row as NoFollow with 0 OBLs); the result buttons open.</summary>
+        /// them (a down row, or one without the link, as NoFollow; a down row with 0 OBLs); the result
+        /// buttons open.</summary>
         [Theory]
         [InlineData("_buttonStartStopChecking")]
         [InlineData("startCheckingAllURLsToolStripMenuItem")]
@@ -54,9 +55,9 @@ namespace RensaFen.Tests
                     "Ok | Blog | Target & Co | Yes | 3 | Yes",
                     "Down |  |  |  |  | ",
                     "Ok | Forum | one,two | No | 2 | No",
-                    "Link not found | Other |  | Yes | 2 | No",
+                    "Link not found | Other |  | No | 2 | No",
                 }, Rows(form, "Status", "Type", "Anchor text", "DoFollow", "OBLs", "Add link"));
-                Assert.Equal(new[] { "2 OK. 1 no link. 1 down.", "2 DoFollow. 2 NoFollow.", "0 minOBLs. 3 maxOBLs. 2 avgOBLs." },
+                Assert.Equal(new[] { "2 OK. 1 no link. 1 down.", "1 DoFollow. 3 NoFollow.", "0 minOBLs. 3 maxOBLs. 2 avgOBLs." },
                     Enumerable.Range(1, 3).Select(i => App.Find<Label>(form, "resultText" + i).Text));
                 Assert.All(new[] { "exportTXT", "exportXLSX", "recheck", "clearResults", "_buttonStartStopChecking" },
                     name => Assert.True(App.Find<Button>(form, name).Enabled, name));
@@ -258,6 +259,27 @@ namespace RensaFen.Tests
             string addLink = "No";
             AddLink.CanAddLink(html, ref addLink);
             Assert.Equal(expected, addLink);
+        }
+
+        /// <summary>In regex mode a row whose own target is no valid regex is logged and shown as down;
+        /// the other rows are checked and Finish comes.</summary>
+        [Fact]
+        public void ARowWhoseTargetIsNoValidRegexIsDownAndTheCheckGoesOn()
+        {
+            using (var server = new PageServer())
+            {
+                server.Pages["/p"] = "Sale today";
+                var rows = Process(new[] { new UrlPair(server.Url + "p", "Sale ("), new UrlPair(server.Url + "p?2", @"Sale t\w+") },
+                    processor => processor.ProcessingType = UrlProcessingType.Regex);
+                Assert.Equal(new[] { "Down", "Ok" }, rows.OrderBy(r => (string)r["URL"]).Select(r => r["Status"]));
+            }
+        }
+
+        /// <summary>The type rules read the source URL; one shorter than ten characters is Other.</summary>
+        [Fact]
+        public void AShortUrlIsTypedOther()
+        {
+            Assert.Equal(LinkType.Other, LinkType.Parse("", "http://a/"));
         }
 
         /// <summary>Finish comes once, after the last row was added however slow the adding, and also

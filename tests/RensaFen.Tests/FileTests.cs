@@ -203,6 +203,24 @@ namespace RensaFen.Tests
             }
         }
 
+        /// <summary>An export that fails, here into a folder that is not there, says so and writes nothing.</summary>
+        [Fact]
+        public void AFailedExportSaysSo()
+        {
+            var row = _form.ResultsTable.NewRow();
+            row.ItemArray = new object[] { "http://s.example/p", "OK", "Text", "the anchor", "Yes", "3", "1200", 12.5f, "No", "target.example" };
+            App.Invoke(_form, "AddResultsRow", row);
+            string file = Path.Combine(App.TempFile(""), "results.txt");
+            App.Files.FileName = file;
+            using (var dialogs = new Dialogs())
+            {
+                App.Click(_form, "exportTXT");
+                Assert.True(App.Pump(() => dialogs.Messages.Count == 1));
+                Assert.StartsWith("Export failed: ", dialogs.Messages[0]);
+            }
+            Assert.False(File.Exists(file));
+        }
+
         private void Load(string file, bool append)
         {
             App.Files.FileName = file;

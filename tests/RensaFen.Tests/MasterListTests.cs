@@ -147,7 +147,7 @@ namespace RensaFen.Tests
             Assert.Empty(Urls(form));
         }
 
-        /// <summary>Delete list drops the list from settings and list box and empties the grid.</summary>
+        /// <summary>Delete list drops the list from settings, list box and Add-to-list menu and empties the grid.</summary>
         [Fact]
         public void DeleteListRemovesItFromTheSettingsAndTheListBox()
         {
@@ -156,6 +156,7 @@ namespace RensaFen.Tests
             Assert.Empty(Settings.Default.lists);
             Assert.Equal("", Settings.Default.currentlist);
             Assert.Empty(App.Find<ComboBox>(form, "loadedListBox").Items);
+            Assert.Empty(((ContextMenuStrip)App.Field(form, "_contextMenuStripAddToList")).Items);
             Assert.Empty(Urls(form));
         }
 
@@ -172,13 +173,7 @@ namespace RensaFen.Tests
             var form = OpenList("http://b.example/2", "http://a.example/1");
             ((DataTable)App.Field(form, "_mt")).DefaultView.Sort = "URL";
             string folder = Directory.CreateDirectory(App.TempFile("")).FullName, file = Path.Combine(folder, "list" + extension);
-            using (var dialogs = new Dialogs(dialog =>
-            {
-                object fileDialog = App.Field(dialog, "owner"); // Mono's SaveFileDialog behind its form
-                Func<string, object> part = field => typeof(FileDialog).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog);
-                ((ComboBox)part("fileNameComboBox")).Text = file;
-                ((Button)part("openSaveButton")).PerformClick();
-            }))
+            using (var dialogs = new Dialogs(dialog => Choose(dialog, file)))
             {
                 App.Click(form, button);
                 Assert.True(App.Pump(() => dialogs.Messages.Count == 1));
@@ -190,6 +185,43 @@ namespace RensaFen.Tests
             Assert.Equal(new[] { "http://a.example/1", "http://b.example/2" }, rows.Skip(1).Select(cells => cells[0]));
             Assert.Equal(extension == ".xls", File.ReadAllBytes(file)[0] == 0xD0); // OLE2, not a zip
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>An export that fails, here past the spreadsheet writer's free limit, says so.</summary>
+        [Fact]
+        public void AFailedExportSaysSo()
+        {
+            var form = OpenList(Enumerable.Range(1, 151).Select(i => "http://a.example/" + i).ToArray());
+            string file = App.TempFile(".xls");
+            using (var dialogs = new Dialogs(dialog => Choose(dialog, file)))
+            {
+                App.Click(form, "exportXLS");
+                Assert.True(App.Pump(() => dialogs.Messages.Count == 1));
+                Assert.StartsWith("Export failed: Free limit reached", dialogs.Messages[0]);
+            }
+        }
+
+        /// <summary>Import list file shows the chosen list file; an unreadable (empty) one is refused
+        /// with a message, and the shown list stays with its buttons.</summary>
+        [Fact]
+        public void ImportListFileShowsTheFileAndRefusesAnUnreadableOne()
+        {
+            var form = Open();
+            string good = App.TempFile(".txt"), empty = App.TempFile(".txt");
+            File.WriteAllLines(good, new[] { Header, "http://i.example/1" });
+            File.WriteAllText(empty, "");
+            var files = new Queue<string>(new[] { good, empty });
+            using (var dialogs = new Dialogs(dialog => Choose(dialog, files.Dequeue())))
+            {
+                App.Click(form, "importListButton");
+                Assert.True(App.Pump(() => Urls(form).Length == 1 && App.Find<Button>(form, "clearButton").Enabled));
+                App.Click(form, "importListButton");
+                Assert.True(App.Pump(() => dialogs.Messages.Count == 1 && App.Find<Button>(form, "clearButton").Enabled));
+                Assert.Equal("Problem reading list!", dialogs.Messages[0]);
+            }
+            Assert.Equal(new[] { "http://i.example/1" }, Urls(form));
+            File.Delete(good);
+            File.Delete(empty);
         }
 
         /// <summary>The text file's rule: values trimmed, read back as text, blank lines skipped, no file gives null.</summary>
@@ -238,14 +270,15 @@ namespace RensaFen.Tests
             Assert.Equal(new[] { "http://old.example/x", "http://a.example/1", "http://b.example/2" }, _main.BindingListUrls.Select(u => u.SourceUrl));
         }
 
-        /// <summary>The site is the URL before the first "/" after position 10; the first row per site stays.</summary>
+        /// <summary>The site is the URL before the first "/" after position 10 (a shorter URL is its own
+        /// site); the first row per site stays.</summary>
         [Fact]
         public void RemoveDuplicatesKeepsTheFirstRowOfEachSite()
         {
-            var form = OpenList("http://a.example/1", "http://b.example/1", "http://a.example", "https://a.example/2", "http://a.example/3/4");
+            var form = OpenList("http://a.example/1", "http://b.example/1", "http://a.example", "https://a.example/2", "http://a.example/3/4", "http://x/");
             App.Click(form, "removeDuplicatesButton");
-            Assert.Equal(new[] { "http://a.example/1", "http://b.example/1", "https://a.example/2" }, Urls(form));
-            Assert.Equal("3 URLs", App.Find<Label>(form, "currentLabel").Text);
+            Assert.Equal(new[] { "http://a.example/1", "http://b.example/1", "https://a.example/2", "http://x/" }, Urls(form));
+            Assert.Equal("4 URLs", App.Find<Label>(form, "currentLabel").Text);
         }
 
         /// <summary>Delete rows removes each row holding a selected cell.</summary>
@@ -315,6 +348,15 @@ namespace RensaFen.Tests
             App.Files.FileName = null;
             File.Delete(file);
             Assert.Equal("http://a.example/1", _main.BindingListUrls.Single().SourceUrl);
+        }
+
+        /// <summary>Types the file's path into Mono's open or save dialog and confirms it.</summary>
+        private static void Choose(Form dialog, string file)
+        {
+            object fileDialog = App.Field(dialog, "owner"); // Mono's FileDialog behind its form
+            Func<string, object> part = field => typeof(FileDialog).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog);
+            ((ComboBox)part("fileNameComboBox")).Text = file;
+            ((Button)part("openSaveButton")).PerformClick();
         }
 
         private MasterListForm Open()

@@ -17,10 +17,13 @@ namespace RensaFen.Tests
             {
                 App.Find<TextBox>(form, "_textBoxNewUrl").Text = "http://source.example/page";
                 App.Click(form, "_buttonAddUrl");
-                App.Find<TextBox>(form, "_textBoxNewUrl").Text = "not a url";
-                App.Click(form, "_buttonAddUrl");
-                Assert.True(App.Pump(() => dialogs.Messages.Count == 1));
-                Assert.Equal("The URL 'not a url' is invalid.", dialogs.Messages[0]);
+                foreach (string invalid in new[] { "not a url", "javascript:alert('http://a.example/')" })
+                {
+                    App.Find<TextBox>(form, "_textBoxNewUrl").Text = invalid;
+                    App.Click(form, "_buttonAddUrl");
+                }
+                Assert.True(App.Pump(() => dialogs.Messages.Count == 2));
+                Assert.Equal(new[] { "The URL 'not a url' is invalid.", "The URL 'javascript:alert('http://a.example/')' is invalid." }, dialogs.Messages);
             }
             Assert.Equal(new[] { "http://source.example/page" }, form.BindingListUrls.Select(u => u.SourceUrl));
             form.Close();

@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using HtmlAgilityPack;
+using log4net;
 using RensaFen.Core.UrlProcessing.DataProcessor;
 using RensaFen.Data;
 using RensaFen.Properties;
@@ -21,6 +22,7 @@ namespace RensaFen.Core.UrlProcessing
     /// </summary>
     public class UrlProcessor : IUrlProcessor
     {
+        private static readonly ILog Logger = LogManager.GetLogger(typeof(UrlProcessor));
         private int _pendingRows;
         private int _run;
         private bool _cancellationPending;
@@ -235,9 +237,21 @@ namespace RensaFen.Core.UrlProcessing
             }
         }
 
+        /// <summary>
+        /// A check that throws, for example on a target that is no valid regex, is logged and
+        /// marks the row as down.
+        /// </summary>
         private void CheckRow(DataRow row, int run)
         {
-            CheckUrlFromRow(row);
+            try
+            {
+                CheckUrlFromRow(row);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(string.Format("Error checking url = [{0}].", row.GetUrl()), ex);
+                row.SetStatus(ResultStatus.SiteIsDown);
+            }
 
             // A cancelled check reports a step of 0, so progress does not advance for it.
             PerformStep(IsCancelled(run) ? 0 : 1);
@@ -261,6 +275,7 @@ namespace RensaFen.Core.UrlProcessing
 
             if (response == null || response.StatusCode != HttpStatusCode.OK)
             {
+                response?.Close();
                 row.SetStatus(ResultStatus.SiteIsDown);
                 return;
             }
@@ -346,7 +361,7 @@ namespace RensaFen.Core.UrlProcessing
             }
             catch (Exception ex)
             {
-                string.Format("Error building web request for url = [{0}].{1}{2}", url, Environment.NewLine, ex.ToString());
+                Logger.Error(string.Format("Error building web request for url = [{0}].{1}{2}", url, Environment.NewLine, ex.ToString()));
             }
 
             return null;
@@ -423,9 +438,8 @@ namespace RensaFen.Core.UrlProcessing
                 var urlList = new List<string>();
                 foreach (var item in urls)
                 {
-                    // Keeps keys where "http" is missing or sits at the start. Keys with "http"
-                    // later in the text are skipped.
-                    if (item.Key.IndexOf("http") <= 0)
+                    // Keeps keys where "http" is missing; a key holding it is a URL, not a text.
+                    if (item.Key.IndexOf("http") < 0)
                     {
                         // TRIM OUR STRING THEN 
                         string uri = Uri.UnescapeDataString(item.Key.Trim());

@@ -75,12 +75,12 @@ namespace RensaFen.Core.UrlProcessing
         }
 
         /// <summary>
-        /// This is an unanchored regex match, so the pattern may appear anywhere in the text. The
-        /// text must also be a well-formed relative or absolute URI.
+        /// The pattern must match at the start of the text, so a link inside text of another
+        /// scheme does not count. The text must also be a well-formed relative or absolute URI.
         /// </summary>
         private static bool IsValidUrlFormat(string url)
         {
-            const string pattern = @"https?://(www.)?[a-z0-9-_.]+\.[a-z0-9]+/?";
+            const string pattern = @"^https?://(www.)?[a-z0-9-_.]+\.[a-z0-9]+/?";
             const RegexOptions options = RegexOptions.IgnoreCase;
 
             var regex = new Regex(pattern, options);

@@ -22,7 +22,7 @@ namespace RensaFen.DataAccess.ExportResults
                 writer.WriteLine(header);
 
                 data.Rows.Cast<DataRow>()
-                    .Select(r=>string.Join(Separator, r.ItemArray.Select(x=>x.ToString())))
+                    .Select(r=>string.Join(Separator, r.ItemArray.Select(x=>Quote(x.ToString()))))
                     .ToList()
                     .ForEach(writer.WriteLine);
 
@@ -36,6 +36,15 @@ namespace RensaFen.DataAccess.ExportResults
 
                 writer.Flush();
             }
+        }
+
+        /// <summary>
+        /// A value holding the separator is put in quotes, and its own quotes are doubled.
+        /// </summary>
+        private string Quote(string value)
+        {
+            return Separator.Length > 0 && value.Contains(Separator)
+                ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
         }
     }
 }

@@ -24,7 +24,9 @@ namespace RensaFen.Core.UrlProcessing.DataProcessor
 
                 var atrib = toLink?.Attributes?.FirstOrDefault(a => string.Equals(a.Name, "rel", StringComparison.InvariantCultureIgnoreCase));
 
-                // A missing link, or a missing or empty rel, counts as followed.
+                // A missing link is not followed; a missing or empty rel counts as followed.
+                if (toLink == null)
+                    return false;
                 if (string.IsNullOrEmpty(atrib?.Value))
                     return true;
 
