@@ -467,8 +467,12 @@ namespace RensaFen.Forms
         {
             using (var dialog = new RenameListForm()) // DialogResult=OK returned if successful
             {
+                var oldName = Settings.Default.currentlist;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
+                    // The list's Add-to-list menu entry takes the new name too.
+                    foreach (var item in _contextMenuStripAddToList.Items.Cast<ToolStripItem>().Where(i => i.Text == oldName))
+                        item.Text = Settings.Default.currentlist;
                     // The combo box is rebuilt from settings rather than edited in place, then the
                     // selection is restored from currentlist.
                     this.loadedListBox.Items.Clear();

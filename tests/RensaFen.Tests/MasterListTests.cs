@@ -92,8 +92,8 @@ namespace RensaFen.Tests
             main.Close();
         }
 
-        /// <summary>Rename moves the file and renames the list in settings and list box; Rename and
-        /// Create refuse an empty name.</summary>
+        /// <summary>Rename moves the file and renames the list in settings, list box and Add-to-list
+        /// menu; Rename and Create refuse an empty name.</summary>
         [Fact]
         public void RenameMovesTheFileAndTheSettingsAndAnEmptyNameIsRefused()
         {
@@ -127,6 +127,7 @@ namespace RensaFen.Tests
             var box = App.Find<ComboBox>(form, "loadedListBox");
             Assert.Equal(new[] { renamed }, box.Items.Cast<string>());
             Assert.Equal(renamed, box.SelectedItem);
+            Assert.Equal(new[] { renamed }, ((ContextMenuStrip)App.Field(form, "_contextMenuStripAddToList")).Items.Cast<ToolStripItem>().Select(i => i.Text));
         }
 
         /// <summary>A list whose file is gone (say the program moved folder) is not opened; the shown list stays.</summary>
