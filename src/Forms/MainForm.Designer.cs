@@ -253,7 +253,7 @@ namespace RensaFen.Forms
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(45, 24);
             this.exitToolStripMenuItem.Text = "Exit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click_1);
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // _labelLoadedUrls
             // 
@@ -830,7 +830,7 @@ namespace RensaFen.Forms
             this.loadmanualButton.TabIndex = 41;
             this.loadmanualButton.Text = "Load manually";
             this.loadmanualButton.UseVisualStyleBackColor = true;
-            this.loadmanualButton.Click += new System.EventHandler(this.button1_Click);
+            this.loadmanualButton.Click += new System.EventHandler(this.loadmanualButton_Click);
             // 
             // resultText1
             // 
@@ -1126,7 +1126,7 @@ namespace RensaFen.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "RensaFen";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Activated += new System.EventHandler(this.Form1_Activated);
+            this.Activated += new System.EventHandler(this.MainForm_Activated);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.settingsbox.ResumeLayout(false);

@@ -1004,26 +1004,26 @@ namespace RensaFen.Forms
         public delegate void setElementsCallback(bool flag1, bool flag2);
 
 
-        private void checkURLs(int ournumber, int timeout, int delay, bool useproxies, string proxies, bool getalexa,
+        private void checkURLs(int threadNumber, int timeout, int delay, bool useproxies, string proxies, bool getalexa,
             bool getpr, bool getdofollow, bool getobl, bool gettype)
         {
             try
             {
                 for (int i = 0; i < urlsperthread; ++i)
                 {
-                    if ((bool)this.Invoke(new StopWorkDelegate(stopWork), ournumber) == true)
+                    if ((bool)this.Invoke(new StopWorkDelegate(stopWork), threadNumber) == true)
                     {
                         return;
                     }
-                    string url = urlsforthread[ournumber, i];
+                    string url = urlsforthread[threadNumber, i];
                     int ok = 1;
                     HttpWebResponse response;
-                    string pr = "";
+                    string proxy = "";
                     if (useproxies)
                     {
-                        string[] roar = proxies.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-                        int r = new Random().Next(0, roar.Length);
-                        pr = roar[r];
+                        string[] proxyList = proxies.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        int r = new Random().Next(0, proxyList.Length);
+                        proxy = proxyList[r];
                     }
                     try
                     {
@@ -1035,7 +1035,7 @@ namespace RensaFen.Forms
                         {
 
                             WebProxy proxyObject = new WebProxy();
-                            proxyObject.Address = new Uri("http://" + pr);
+                            proxyObject.Address = new Uri("http://" + proxy);
                             request.Proxy = proxyObject;
                         }
                         response = (HttpWebResponse)request.GetResponse();
@@ -1117,8 +1117,8 @@ namespace RensaFen.Forms
                             int nofollowpos = responseFromServer.IndexOf("<", pos + 2);
                             if (nofollowpos > 0)
                             {
-                                var takeritestufl = responseFromServer.Substring(pos, nofollowpos - pos);
-                                if (takeritestufl.IndexOf("nofollow") >= 0 || takeritestufl.IndexOf("NOFOLLOW") >= 0)
+                                var linkTag = responseFromServer.Substring(pos, nofollowpos - pos);
+                                if (linkTag.IndexOf("nofollow") >= 0 || linkTag.IndexOf("NOFOLLOW") >= 0)
                                     dofollow = false;
                             }
 
@@ -1137,13 +1137,13 @@ namespace RensaFen.Forms
                     var linktexts = LinkFinder.FindLinksFor(urltocheck, responseFromServer);
                     if (linktexts != null && linktexts.Length > 0)
                     {
-                        foreach (var posibl in linktexts)
+                        foreach (var link in linktexts)
                         {
-                            if (posibl.Key.IndexOf("http") < 0)
+                            if (link.Key.IndexOf("http") < 0)
                             {
-                                if (posibl.Key != "")
+                                if (link.Key != "")
                                 {
-                                    anchortext = Uri.UnescapeDataString(posibl.Key.Trim());
+                                    anchortext = Uri.UnescapeDataString(link.Key.Trim());
                                     anchortext = System.Web.HttpUtility.HtmlDecode(anchortext);
                                     break;
                                 }
@@ -1160,10 +1160,10 @@ namespace RensaFen.Forms
                     if (domain.IndexOf("#") > 0)
                         domain = domain.Substring(0, domain.IndexOf("#"));
                     if (getpr == true)
-                        pagerank = GooglePR.MyPR(domain, pr);
+                        pagerank = GooglePR.MyPR(domain, proxy);
 
                     if (getalexa == true)
-                        alexa = Alexa.getAlexa(url, pr);
+                        alexa = Alexa.getAlexa(url, proxy);
                     if (gettype == true)
                     {
                         type = LinkType.Parse(responseFromServer, url).ToString();
@@ -1527,7 +1527,7 @@ namespace RensaFen.Forms
             e.Handled = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void loadmanualButton_Click(object sender, EventArgs e)
         {
             if (addform != null)
             {
@@ -1867,7 +1867,7 @@ namespace RensaFen.Forms
 
         }
 
-        private void exitToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Dispose();
         }
@@ -1997,7 +1997,7 @@ namespace RensaFen.Forms
             SourceUrlRemover.RemoveSourceUrls(BindingListUrls);
         }
 
-        private void Form1_Activated(object sender, EventArgs e)
+        private void MainForm_Activated(object sender, EventArgs e)
         {
 
         }
