@@ -54,24 +54,24 @@ namespace RensaFen.Forms
             }
             _mt = new DataTable();
 
-            DataColumn col = new DataColumn("URL");
-            DataColumn col2 = new DataColumn("DoFollow");
-            DataColumn col4 = new DataColumn("PageRank");
-            DataColumn col5 = new DataColumn("Type");
-            DataColumn col6 = new DataColumn("Source");
-            DataColumn col7 = new DataColumn("Alexa");
-            DataColumn col8 = new DataColumn("OBLs");
+            DataColumn urlColumn = new DataColumn("URL");
+            DataColumn doFollowColumn = new DataColumn("DoFollow");
+            DataColumn pageRankColumn = new DataColumn("PageRank");
+            DataColumn typeColumn = new DataColumn("Type");
+            DataColumn sourceColumn = new DataColumn("Source");
+            DataColumn alexaColumn = new DataColumn("Alexa");
+            DataColumn oblsColumn = new DataColumn("OBLs");
             // OBLs is the only typed column; the rest hold strings. The string casts in cell
             // formatting, transfer and duplicate removal rely on that.
-            col8.DataType = typeof(float);
+            oblsColumn.DataType = typeof(float);
 
-            _mt.Columns.Add(col);
-            _mt.Columns.Add(col5);
-            _mt.Columns.Add(col6);
-            _mt.Columns.Add(col2);
-            _mt.Columns.Add(col4);
-            _mt.Columns.Add(col7);
-            _mt.Columns.Add(col8);
+            _mt.Columns.Add(urlColumn);
+            _mt.Columns.Add(typeColumn);
+            _mt.Columns.Add(sourceColumn);
+            _mt.Columns.Add(doFollowColumn);
+            _mt.Columns.Add(pageRankColumn);
+            _mt.Columns.Add(alexaColumn);
+            _mt.Columns.Add(oblsColumn);
 
             urls.DataSource = _mt;
             LoadLists();
@@ -202,7 +202,7 @@ namespace RensaFen.Forms
             this.Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void createListButton_Click(object sender, EventArgs e)
         {
             // Saving right after creation writes the rows now shown into the new list's file, so
             // the current table becomes the new list's content.
@@ -382,7 +382,7 @@ namespace RensaFen.Forms
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void deleteListButton_Click(object sender, EventArgs e)
         {
             string selected = (string)this.loadedListBox.SelectedItem;
             if (string.IsNullOrEmpty(selected))
@@ -445,8 +445,8 @@ namespace RensaFen.Forms
         {
             // Unlike importURLs_Click, which replaces the table and its columns, this keeps the
             // current columns and appends rows to it.
-            var c = ObjectCopier.Clone(_parent.getCurrentURLs());
-            AppendRows(c, _mt);
+            var currentUrls = ObjectCopier.Clone(_parent.getCurrentURLs());
+            AppendRows(currentUrls, _mt);
             urls.DataSource = _mt;
 
             exportCSV.Enabled = true;
@@ -485,7 +485,7 @@ namespace RensaFen.Forms
         private void removeDuplicatesButton_Click(object sender, EventArgs e)
         {
 
-            Hashtable u = new Hashtable();
+            Hashtable sites = new Hashtable();
             ArrayList remove = new ArrayList();
             foreach (DataRow row in _mt.Rows)
             {
@@ -502,10 +502,10 @@ namespace RensaFen.Forms
                 // The first row seen for each key is kept and every later one is marked. Rows are
                 // only collected here and removed after the loop, because removing from Rows while
                 // enumerating it would break the foreach.
-                if (u.Contains(strRel))
+                if (sites.Contains(strRel))
                     remove.Add(row);
                 else
-                    u.Add(strRel, "");
+                    sites.Add(strRel, "");
             }
 
             foreach (DataRow row in remove)
@@ -583,13 +583,11 @@ namespace RensaFen.Forms
 
         private void urls_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            int RowIndex = e.RowIndex;
-
             try
             {
                 // Double-clicking a header gives RowIndex -1. The resulting exception, like any
                 // raised while opening the browser, is swallowed.
-                string url = (string)urls.Rows[RowIndex].Cells["url"].Value;
+                string url = (string)urls.Rows[e.RowIndex].Cells["url"].Value;
                 this.UrlBrowser.OpenUrl(url, MessageBox.Show);
             }
             catch (Exception)
@@ -654,7 +652,7 @@ namespace RensaFen.Forms
 
             if (Settings.Default.lists == null)
             {
-                Settings.Default.lists = (new StringCollection());
+                Settings.Default.lists = new StringCollection();
             }
 
             // The name is added to the saved list names before the file is written, so a newly
@@ -862,14 +860,14 @@ namespace RensaFen.Forms
         /// </summary>
         private List<DataRow> GetRowsToImportToMasterList()
         {
-            var nSelRows = DataGridViewUtils.GetSelectedRows(this.urls);
-            if (nSelRows.Count > SelectedRowsTheshold)
+            var selectedRows = DataGridViewUtils.GetSelectedRows(this.urls);
+            if (selectedRows.Count > SelectedRowsTheshold)
             {
                 var dataRows = new List<DataRow>();
                 // Clone copies the schema only, so the selected rows are copied value by value
                 // into it.
                 var table = this._mt.Clone();
-                var rows = DataGridViewUtils.GetDataRows(nSelRows);
+                var rows = DataGridViewUtils.GetDataRows(selectedRows);
                 foreach (var row in rows)
                 {
                     var dupRow = table.NewRow();
@@ -912,7 +910,7 @@ namespace RensaFen.Forms
             this.currentLabel = new System.Windows.Forms.Label();
             this.loadedListBox = new System.Windows.Forms.ComboBox();
             this.urls = new System.Windows.Forms.DataGridView();
-            this.button1 = new System.Windows.Forms.Button();
+            this.createListButton = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.newListName = new System.Windows.Forms.TextBox();
             this.deleteButton = new System.Windows.Forms.Button();
@@ -982,16 +980,16 @@ namespace RensaFen.Forms
             this.urls.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.OnGridViewUrlsRowsRemoved);
             this.urls.SelectionChanged += new System.EventHandler(this.urls_SelectionChanged);
             // 
-            // button1
+            // createListButton
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(883, 7);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(86, 23);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "Create new list";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.createListButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.createListButton.Location = new System.Drawing.Point(883, 7);
+            this.createListButton.Name = "createListButton";
+            this.createListButton.Size = new System.Drawing.Size(86, 23);
+            this.createListButton.TabIndex = 3;
+            this.createListButton.Text = "Create new list";
+            this.createListButton.UseVisualStyleBackColor = true;
+            this.createListButton.Click += new System.EventHandler(this.createListButton_Click);
             // 
             // label2
             // 
@@ -1175,7 +1173,7 @@ namespace RensaFen.Forms
             this.deleteListButton.TabIndex = 41;
             this.deleteListButton.Text = "Delete list";
             this.deleteListButton.UseVisualStyleBackColor = true;
-            this.deleteListButton.Click += new System.EventHandler(this.button2_Click);
+            this.deleteListButton.Click += new System.EventHandler(this.deleteListButton_Click);
             // 
             // importAndAddButton
             // 
@@ -1240,7 +1238,7 @@ namespace RensaFen.Forms
             this.Controls.Add(this.importURLs);
             this.Controls.Add(this.newListName);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.createListButton);
             this.Controls.Add(this.urls);
             this.Controls.Add(this.loadedListBox);
             this.Controls.Add(this.currentLabel);
@@ -1262,7 +1260,7 @@ namespace RensaFen.Forms
         private System.Windows.Forms.Label currentLabel;
         private System.Windows.Forms.ComboBox loadedListBox;
         private System.Windows.Forms.DataGridView urls;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button createListButton;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox newListName;
         private System.Windows.Forms.Button deleteButton;

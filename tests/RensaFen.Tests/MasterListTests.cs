@@ -44,7 +44,7 @@ namespace RensaFen.Tests
                 if (shown.Count == 1)
                 {
                     App.Find<TextBox>(dialog, "newListName").Text = name;
-                    App.Click(dialog, "button1");
+                    App.Click(dialog, "createListButton");
                 }
                 else App.Click(dialog, "saveButton");
                 dialog.Close();
@@ -75,7 +75,7 @@ namespace RensaFen.Tests
             App.Click(form, "importAndAddButton");
             string name = NewName();
             App.Find<TextBox>(form, "newListName").Text = name;
-            App.Click(form, "button1");
+            App.Click(form, "createListButton");
             App.Find<DataGridView>(form, "urls").Rows[0].Cells["Source"].Value = "edited";
             App.Click(form, "saveButton");
             _main.Close();
@@ -116,7 +116,7 @@ namespace RensaFen.Tests
                 Assert.True(App.Pump(() => dialogs.Messages.Count >= 1));
                 Assert.True(File.Exists(ListFile(name)));
                 App.Click(form, "_buttonRenameList");
-                App.Click(form, "button1");
+                App.Click(form, "createListButton");
                 App.Pump(() => dialogs.Messages.Count >= 2);
                 Assert.Equal(new[] { "Please provide a list name", "Please provide a list name" }, dialogs.Messages);
             }
