@@ -642,8 +642,7 @@ namespace RensaFen.Forms
 
         public void OnMasterListFormListCreated(object sender, MasterListEventArgs e)
         {
-            bool formIsDisposed = IsDisposed;
-            if (formIsDisposed || string.IsNullOrEmpty(e.ListName))
+            if (IsDisposed || string.IsNullOrEmpty(e.ListName))
             {
                 return;
             }
@@ -938,7 +937,7 @@ namespace RensaFen.Forms
 
             if (urlsProcessed > 0)
             {
-                avgobls = (float)Math.Round((float)((double)oblsum / (double)urlsProcessed));
+                avgobls = (float)Math.Round((float)(oblsum / (double)urlsProcessed));
             }
 
             resultText3.Text = string.Format("{0} minOBLs. {1} maxOBLs. {2} avgOBLs.",
@@ -980,7 +979,7 @@ namespace RensaFen.Forms
             try
             {
                 var text = "Processing... " + urlsProcessed.ToString() + "/" + urlsToProcess.ToString() + "...";
-                int val = (int)(((float)urlsProcessed / (float)urlsToProcess) * 100);
+                int val = (int)((float)urlsProcessed / urlsToProcess * 100);
                 if (val < 0)
                     val = 0;
                 if (val > 100)

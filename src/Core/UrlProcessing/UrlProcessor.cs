@@ -47,12 +47,10 @@ namespace RensaFen.Core.UrlProcessing
         {
             get
             {
-                bool cancellationPending = false;
                 lock (_syncRoot)
                 {
-                    cancellationPending = _cancellationPending;
+                    return _cancellationPending;
                 }
-                return cancellationPending;
             }
             set
             {
@@ -117,13 +115,12 @@ namespace RensaFen.Core.UrlProcessing
                                              {
                                                  foreach (DataRow row in rowList)
                                                  {
-                                                     DataRow row1 = row;
                                                      ThreadPool.QueueUserWorkItem(state =>
                                                                                       {
                                                                                           try
                                                                                           {
                                                                                               if (!IsCancelled(run))
-                                                                                                  CheckRow(row1, run);
+                                                                                                  CheckRow(row, run);
                                                                                           }
                                                                                           finally
                                                                                           {
@@ -215,7 +212,6 @@ namespace RensaFen.Core.UrlProcessing
         {
             foreach (DataRow row in rows)
             {
-                var row1 = row;
                 ThreadPool.QueueUserWorkItem(state =>
                                                  {
                                                      try
@@ -223,10 +219,10 @@ namespace RensaFen.Core.UrlProcessing
                                                          bool cancel = IsCancelled(run);
                                                          if (cancel == false)
                                                          {
-                                                             CheckRow(row1, run);
+                                                             CheckRow(row, run);
                                                              cancel = IsCancelled(run);
                                                              if (AddRowDelegate != null && cancel == false)
-                                                                 AddRowDelegate(row1);
+                                                                 AddRowDelegate(row);
                                                          }
                                                      }
                                                      finally
