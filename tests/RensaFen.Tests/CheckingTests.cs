@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RensaFen.Tests
 {
-    /// <summary>J7 (check all, stop, statistics, ranks), J8 (check selected) and J9 (recheck) through
+    /// <summary>Check all (stop, statistics, ranks), check selected and recheck through
     /// MainForm's own controls; the rules they rest on through the container's UrlProcessor.</summary>
     public class CheckingTests : IDisposable
     {
@@ -184,7 +184,7 @@ namespace RensaFen.Tests
             }
         }
 
-        /// <summary>J8: only the selected rows of the URL list are checked.</summary>
+        /// <summary>Only the selected rows of the URL list are checked.</summary>
         [Theory]
         [InlineData("_buttonCheckUrls")]
         [InlineData("checkSelectedURLsToolStripMenuItem")]
@@ -205,7 +205,7 @@ namespace RensaFen.Tests
             }
         }
 
-        /// <summary>J9: Recheck checks again, in place, only the rows of the selected result cells.</summary>
+        /// <summary>Recheck checks again, in place, only the rows of the selected result cells.</summary>
         [Fact]
         public void RecheckChecksOnlyTheSelectedResultRowsAgain()
         {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace RensaFen.Tests
 {
-    /// <summary>J2 (load URLs from files) and J11 (export results), through MainForm's own buttons.</summary>
+    /// <summary>Loading URLs from files and exporting results, through MainForm's own buttons.</summary>
     public class FileTests : IDisposable
     {
         private readonly MainForm _form = App.BuildMainForm();

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace RensaFen.Tests
 {
-    /// <summary>J12 (results to a master list from MainForm's menu) and J13 (the MasterListForm jobs).</summary>
+    /// <summary>Results to a master list from MainForm's menu, and the MasterListForm's own buttons.</summary>
     public class MasterListTests : IDisposable
     {
         private const string Header = "URL|Type|Source|DoFollow|PageRank|Alexa|OBLs";
@@ -29,7 +29,7 @@ namespace RensaFen.Tests
             foreach (var name in _names) File.Delete(ListFile(name));
         }
 
-        /// <summary>J12: "Create new list.." opens an unnamed list of all result rows; Create saves it and
+        /// <summary>"Create new list.." opens an unnamed list of all result rows; Create saves it and
         /// adds its item to the menu, which then adds the selected result rows to it.</summary>
         [Fact]
         public void TheMenuAddsTheResultsToANewListAndThenToTheNamedList()
