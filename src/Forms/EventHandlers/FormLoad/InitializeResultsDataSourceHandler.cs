@@ -16,29 +16,29 @@ namespace RensaFen.Forms.EventHandlers.FormLoad
             var form = args.Form;
 
             form.ResultsTable = new DataTable();
-            DataColumn URL = new DataColumn("URL");
-            DataColumn Status = new DataColumn("Status");
-            DataColumn AnchorText = new DataColumn("Anchor text");
-            DataColumn DoFollow = new DataColumn("DoFollow");
-            DataColumn PageRank = new DataColumn("PageRank");
-            DataColumn Type = new DataColumn("Type");
-            DataColumn Alexa = new DataColumn("Alexa");
-            DataColumn OBLs = new DataColumn("OBLs");
+            DataColumn urlColumn = new DataColumn("URL");
+            DataColumn statusColumn = new DataColumn("Status");
+            DataColumn anchorTextColumn = new DataColumn("Anchor text");
+            DataColumn doFollowColumn = new DataColumn("DoFollow");
+            DataColumn pageRankColumn = new DataColumn("PageRank");
+            DataColumn typeColumn = new DataColumn("Type");
+            DataColumn alexaColumn = new DataColumn("Alexa");
+            DataColumn oblsColumn = new DataColumn("OBLs");
             // Only OBLs is typed as float, so it sorts numerically; every other column holds
             // strings.
-            OBLs.DataType = typeof(float);
+            oblsColumn.DataType = typeof(float);
 
-            DataColumn AddLink = new DataColumn("Add link");
+            DataColumn addLinkColumn = new DataColumn("Add link");
 
-            form.ResultsTable.Columns.Add(URL);
-            form.ResultsTable.Columns.Add(Status);
-            form.ResultsTable.Columns.Add(Type);
-            form.ResultsTable.Columns.Add(AnchorText);
-            form.ResultsTable.Columns.Add(DoFollow);
-            form.ResultsTable.Columns.Add(PageRank);
-            form.ResultsTable.Columns.Add(Alexa);
-            form.ResultsTable.Columns.Add(OBLs);
-            form.ResultsTable.Columns.Add(AddLink);
+            form.ResultsTable.Columns.Add(urlColumn);
+            form.ResultsTable.Columns.Add(statusColumn);
+            form.ResultsTable.Columns.Add(typeColumn);
+            form.ResultsTable.Columns.Add(anchorTextColumn);
+            form.ResultsTable.Columns.Add(doFollowColumn);
+            form.ResultsTable.Columns.Add(pageRankColumn);
+            form.ResultsTable.Columns.Add(alexaColumn);
+            form.ResultsTable.Columns.Add(oblsColumn);
+            form.ResultsTable.Columns.Add(addLinkColumn);
             form.ResultsTable.Columns.Add(new DataColumn("Target URL"));
         }
     }
