@@ -12,4 +12,12 @@ if [ -n "$missing" ]; then
 fi
 export MONO_IOMAP=all
 dotnet build RensaFen.slnx
-xvfb-run -a dotnet test RensaFen.slnx --no-build "$@"
+# Now and then Mono's first connection to a just-started Xvfb fails ("Could not open display"),
+# and every window test of that run fails with it, or Mono crashes while the test process ends
+# ("Test Run Aborted"); such a run is repeated on a new Xvfb.
+log=$(mktemp)
+for try in 1 2 3; do
+  xvfb-run -a dotnet test RensaFen.slnx --no-build "$@" 2>&1 | tee "$log" && exit 0
+  grep -q 'Could not open display\|Test Run Aborted' "$log" || exit 1
+done
+exit 1
