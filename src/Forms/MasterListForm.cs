@@ -871,9 +871,7 @@ namespace RensaFen.Forms
                 foreach (var row in rows)
                 {
                     var dupRow = table.NewRow();
-                    var array = new object[row.ItemArray.Length];
-                    row.ItemArray.CopyTo(array, 0);
-                    dupRow.ItemArray = array;
+                    dupRow.ItemArray = row.ItemArray;
                     table.Rows.Add(dupRow);
                     dataRows.Add(dupRow);
                 }
@@ -882,9 +880,9 @@ namespace RensaFen.Forms
             else
             {
                 var table = this._mt.DefaultView.ToTable();
-                var arrays = new DataRow[table.Rows.Count];
-                table.Rows.CopyTo(arrays, 0);
-                return new List<DataRow>(arrays);
+                var allRows = new DataRow[table.Rows.Count];
+                table.Rows.CopyTo(allRows, 0);
+                return new List<DataRow>(allRows);
             }
         }
 
